@@ -91,7 +91,7 @@ namespace UnityEngine {
 
 	public class Camera : Behaviour {
 		public static Camera main {
-			get { return Escena.objetos.SelectMany (o => o.componentes).OfType<Camera> ().FirstOrDefault (); }
+			get { return Escena.Componentes<Camera> ().FirstOrDefault (); }
 		}
 
 		// One world unit a screen pixel, shifted by the camera's x and y.
@@ -142,7 +142,7 @@ namespace UnityEngine {
 
 	public static class Physics2D {
 		public static Collider2D OverlapPoint (Vector2 point) {
-			return Escena.objetos.SelectMany (o => o.componentes).OfType<BoxCollider2D> ().FirstOrDefault (c => c.Contiene (point));
+			return Escena.Componentes<BoxCollider2D> ().FirstOrDefault (c => c.Contiene (point));
 		}
 	}
 
@@ -202,6 +202,10 @@ namespace UnityEngine {
 	public static class Escena {
 		public static readonly List<GameObject> objetos = new List<GameObject> ();
 
+		internal static IEnumerable<T> Componentes<T> () {
+			return objetos.SelectMany (o => o.componentes).OfType<T> ();
+		}
+
 		public static void Nueva () {
 			objetos.Clear ();
 			Input.toques = new Touch[0];
@@ -218,7 +222,7 @@ namespace UnityEngine {
 			Time.duracion = duracion;
 			Input.toques = toques ?? new Touch[0];
 			Input.teclas = teclas;
-			List<MonoBehaviour> scripts = objetos.SelectMany (o => o.componentes).OfType<MonoBehaviour> ().ToList ();
+			List<MonoBehaviour> scripts = Componentes<MonoBehaviour> ().ToList ();
 			foreach (MonoBehaviour s in scripts.Where (s => !s.iniciado)) {
 				s.iniciado = true;
 				Llamar (s, "Start");
