@@ -69,7 +69,7 @@ public class clonadorDeZombies : MonoBehaviour {
 		random=Random.value*10;
 		random2=Random.value*10;
 		if (random2 > 2.0f && random2 <= 6.0f) {
-						// Each unit band of random maps to one spawn point, in order.
+						// Each unit band of random maps to one spawn point, in order; spawn5 takes (4,6].
 						if(random>0 && random<=1.0f){
 						// Count first, then clone; every clone gets the zombie tag whatever the
 						// prefab's own tag.
@@ -93,7 +93,7 @@ public class clonadorDeZombies : MonoBehaviour {
 			GameObject clon=Instantiate (zombie, spawn4.transform.position, this.transform.rotation) as GameObject;
 			clon.tag="zombie";
 		}
-		if(random>4.0f && random<=5.0f){
+		if(random>4.0f && random<=6.0f){
 			PlayerPrefs.SetInt("cantidadDeZombies",PlayerPrefs.GetInt("cantidadDeZombies")+1);
 			GameObject clon=Instantiate (zombie, spawn5.transform.position, this.transform.rotation) as GameObject;
 			clon.tag="zombie";
@@ -143,7 +143,7 @@ public class clonadorDeZombies : MonoBehaviour {
 				GameObject clon=Instantiate (zombie3, spawn4.transform.position, this.transform.rotation) as GameObject;
 				clon.tag="zombie";
 			}
-			if(random>4.0f && random<=5.0f){
+			if(random>4.0f && random<=6.0f){
 				PlayerPrefs.SetInt("cantidadDeZombies",PlayerPrefs.GetInt("cantidadDeZombies")+1);
 				GameObject clon=Instantiate (zombie3, spawn5.transform.position, this.transform.rotation) as GameObject;
 				clon.tag="zombie";

@@ -93,6 +93,19 @@ public class Trabajos {
 		Assert.All (clones, c => Assert.Contains (Escena.objetos, s => s.name.StartsWith ("spawn") && s.transform.position.Equals (c.transform.position)));
 	}
 
+	// With the count kept at zero (every zombie killed), each of 200 attempts must spawn one; a roll
+	// that falls on no spawn point loses it.
+	[Fact]
+	public void clonadorDeZombiesNoPierdeNingunIntento () {
+		Programa.Montar ("clonadorDeZombies");
+		PlayerPrefs.SetInt ("score", 2000);
+		for (int i = 0; i < 800; i++) {
+			PlayerPrefs.SetInt ("cantidadDeZombies", 0);
+			Escena.Cuadro (0.25f);
+		}
+		Assert.Equal (200, Escena.objetos.Count (o => o.tag == "zombie"));
+	}
+
 	[Theory]
 	[InlineData ("botonMenu")]
 	[InlineData ("botonMenuPracticeRoom")]
