@@ -20,7 +20,7 @@ public class clonadorDeZombies : MonoBehaviour {
 	public GameObject spawn8;
 	public GameObject spawn9;
 	private float tiempo=0; 
-	private float tasaDeClonaicon=1.9f;
+	private float tasaDeClonacion=1.9f;
 	
 	// Use this for initialization
 	void Start () {
@@ -34,25 +34,25 @@ public class clonadorDeZombies : MonoBehaviour {
 		// Checks run from lowest to highest threshold so the last match wins; a score of 600 gives
 		// 1.0 seconds. The interval never lengthens again if the score falls.
 		if (PlayerPrefs.GetInt ("score") > 180) {
-						tasaDeClonaicon=1.5f;
+						tasaDeClonacion=1.5f;
 
 				}
 		if (PlayerPrefs.GetInt ("score") > 300) {
-			tasaDeClonaicon=1.3f;
+			tasaDeClonacion=1.3f;
 			
 		}
 		if (PlayerPrefs.GetInt ("score") >500) {
-			tasaDeClonaicon=1.0f;
+			tasaDeClonacion=1.0f;
 			
 		}
 		if (PlayerPrefs.GetInt ("score") >1000) {
-			tasaDeClonaicon=0.8f;
+			tasaDeClonacion=0.8f;
 			
 		}
 		// While the cap is reached the timer keeps growing, so a zombie appears on the first frame
 		// the count is 15 or less.
 		tiempo+=Time.deltaTime;
-		if (tiempo > tasaDeClonaicon) {
+		if (tiempo > tasaDeClonacion) {
 						// Checked before the increment, so the count can reach 16.
 						if (PlayerPrefs.GetInt("cantidadDeZombies")<=15){
 						Clonar();
